@@ -1,0 +1,327 @@
+namespace com.alravia.api
+{
+	using System;
+	using com.ms.vjsharp.cor;
+	using com.ms.vjsharp.lang;
+	using java.io;
+	using java.lang;
+
+	[JavaFlags(32)]	
+	public class LLAssoc : LLInstance
+	{
+		[JavaFlags(0)]
+		public LLValue fUnknown;
+		[JavaFlags(0)]
+		public LLNameTable fHash;
+
+		/// <summary>
+		/// With no arguments, the default value is a new empty LLValue.
+		/// </summary>
+		[JavaFlags(0)]
+		public LLAssoc() : this(new LLValue())
+		{
+		}
+
+		[JavaFlags(0)]
+		public LLAssoc(LLValue unknown)
+		{
+			fUnknown = unknown;
+			fHash = new LLNameTable();
+		}
+
+		[JavaFlags(0)]
+		public override int type()
+		{
+			return -18;
+		}
+
+		[JavaFlags(0)]
+		public override int size()
+		{
+			return fHash.size();
+		}
+
+		/// <summary>
+		/// A null name throws LLNoFieldSpecifiedException. A null value is stored as a new empty
+		/// LLValue, so a stored entry is never null. The same rules hold for the string and LLValue
+		/// overloads below.
+		/// </summary>
+		[JavaFlags(0)]
+		public override int add(System.String name, LLValue value)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			if (value == null)
+			{
+				value = new LLValue();
+			}
+			return fHash.add(name, value);
+		}
+
+		[JavaFlags(0)]
+		public override int add(LLValue name, LLValue value)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			if (value == null)
+			{
+				value = new LLValue();
+			}
+			return fHash.add(name, value);
+		}
+
+		[JavaFlags(0)]
+		public override LLValue get(System.String name)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			return fHash.get(name);
+		}
+
+		[JavaFlags(0)]
+		public override LLValue get(LLValue name)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			return fHash.get(name);
+		}
+
+		[JavaFlags(0)]
+		public override void set(System.String name, LLValue value)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			if (value == null)
+			{
+				value = new LLValue();
+			}
+			fHash.set(name, value);
+		}
+
+		[JavaFlags(0)]
+		public override void set(LLValue name, LLValue value)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			if (value == null)
+			{
+				value = new LLValue();
+			}
+			fHash.set(name, value);
+		}
+
+		[JavaFlags(0)]
+		public override void remove(System.String name)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			fHash.remove(name);
+		}
+
+		[JavaFlags(0)]
+		public override void remove(LLValue name)
+		{
+			if (name == null)
+			{
+				throw new LLNoFieldSpecifiedException();
+			}
+			fHash.remove(name);
+		}
+
+		[JavaFlags(0)]
+		public override LLNameEnumeration enumerateNames()
+		{
+			return new LLNameEnumeration(fHash.keys());
+		}
+
+		[JavaFlags(0)]
+		public override LLNameEnumerationEx enumerateNamesEx()
+		{
+			return new LLNameEnumerationEx(fHash.keys());
+		}
+
+		[JavaFlags(0)]
+		public override LLValueEnumeration enumerateValues()
+		{
+			return new LLValueEnumeration(fHash.elements());
+		}
+
+		/// <summary>
+		/// Renders the text form "A&lt;1,default,name=value,...&gt;". The comma goes between
+		/// entries, with no comma after the last one. The buffer starts at 8192 characters but
+		/// grows if the text is longer.
+		/// </summary>
+		public override string ToString()
+		{
+            System.String name;
+            java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer(8192);
+			LLNameEnumeration llnameenumeration = enumerateNames();
+            stringBuffer.append("A<1,");
+            stringBuffer.append(fUnknown);
+            stringBuffer.append(",");
+            while (llnameenumeration.hasMoreElements())
+            {
+                name = llnameenumeration.nextName();
+                // The name is wrapped in an LLValue so it is written in value form, the same form
+                // format() uses.
+                stringBuffer.append(new LLValue(StringImpl.toString(name)));
+                stringBuffer.append("=");
+                stringBuffer.append(fHash.get(name));
+                if (llnameenumeration.hasMoreElements())
+                {
+                    stringBuffer.append(",");
+                }
+            }
+            stringBuffer.append(">");
+			return stringBuffer.ToString();
+		}
+
+		/// <summary>
+		/// Writes the same "A&lt;1,default ...&gt;" form as ToString. Here each entry is preceded
+		/// by its own comma, so an empty table gives "A&lt;1,default&gt;".
+		/// </summary>
+		[JavaFlags(0)]
+		public override void format(LLOutputStream stream)
+		{
+			LLValue llvalue;
+			LLNameEnumerationEx llnameenumerationex = enumerateNamesEx();
+            stream.writeString("A<1,");
+            stream.writeValue(fUnknown);
+            while (llnameenumerationex.hasMoreElements())
+            {
+                stream.writeString(",");
+                llvalue = llnameenumerationex.nextName();
+                stream.writeValue(llvalue);
+                stream.writeString("=");
+                stream.writeValue(fHash.get(llvalue));
+            }
+            stream.writeString(">");
+		}
+
+		/// <summary>
+		/// Parser states: 0 expects 'A', 1 expects '&lt;' followed by a version integer, which is
+		/// read and dropped, 2 expects ',' followed by the default value, 3 expects ',' followed by
+		/// a name or '&gt;' to finish, and 4 expects '=' followed by a value. Returns null if the
+		/// input fails before the default value is read. Otherwise it returns whatever entries were
+		/// parsed so far, even after a later error.
+		/// </summary>
+		[JavaFlags(8)]
+		public static LLAssoc crack(LLInputStream stream)
+		{
+            LLAssoc llassoc = null;
+            LLValue llvalue1 = null;
+            LLValue llvalue2 = null;
+            bool flag = false;
+            bool flag1 = false;
+            int num = 0;
+            while (!flag1 && !flag)
+            {
+                try
+                {
+                    char chr1 = (char)stream.read();
+                    if (num == 0)
+                    {
+                        if (chr1 == 'A')
+                        {
+                            num = 1;
+                        }
+                        else
+                        {
+                            flag = true;
+                        }
+                    }
+                    else
+                    {
+                        if (num == 1)
+                        {
+                            if (chr1 == '<')
+                            {
+                                LLInteger.crack(stream);
+                                num = 2;
+                            }
+                            else
+                            {
+                                flag = true;
+                            }
+                        }
+                        else
+                        {
+                            if (num == 2)
+                            {
+                                if (chr1 == ',')
+                                {
+                                    llassoc = new LLAssoc(LLValue.crack(stream));
+                                    num = 3;
+                                }
+                                else
+                                {
+                                    flag = true;
+                                }
+                            }
+                            else
+                            {
+                                if (num == 3)
+                                {
+                                    if (chr1 == ',')
+                                    {
+                                        llvalue1 = LLValue.crack(stream);
+                                        num = 4;
+                                    }
+                                    else
+                                    {
+                                        // In state 3, any character other than ',' or '>' is
+                                        // skipped without error.
+                                        if (chr1 == '>')
+                                        {
+                                            flag1 = true;
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    if (num == 4)
+                                    {
+                                        if (chr1 == '=')
+                                        {
+                                            llvalue2 = LLValue.crack(stream);
+                                            llassoc.add(llvalue1, llvalue2);
+                                            num = 3;
+                                        }
+                                        else
+                                        {
+                                            flag = true;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        flag = true;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (IOException ioe)
+                {
+                    flag = true;
+                    ioe.printStackTrace();
+                }
+            }
+			return llassoc;
+		}
+	}
+}

@@ -1,0 +1,99 @@
+using ms.vj.stubs;
+using System;
+
+namespace com.alravia.api {
+
+	public class LLInputStream:java.io.DataInputStream {
+
+
+		private java.io.PushbackInputStream fStream;
+		private String fEncoding;
+
+		public LLInputStream(java.io.PushbackInputStream @out)
+			: base((java.io.InputStream) @out)
+		{
+			this.fStream = @out;
+			this.fEncoding = "";
+		}
+
+		public LLInputStream(java.io.PushbackInputStream @out, String encoding)
+			: base((java.io.InputStream) @out)
+		{
+			this.fStream = @out;
+			this.fEncoding = encoding;
+		}
+
+		/// <summary>
+		/// Reads a four-byte length followed by that many bytes, in chunks of at most 8192 bytes so
+		/// a large declared length does not allocate a buffer that size up front.
+		/// </summary>
+		public virtual String readString()
+		{
+			String semiRes0 = null;
+			
+			try
+			{
+			  int n = this.readInt();
+			  // A negative length is rejected, but the IOException is swallowed below, so callers
+			  // get null.
+			  if (n < 0)
+			  {
+				  throw new java.io.IOException("Invalid string length: " + n.ToString());
+			  }
+			  int chunkSize = Math.Min(n, 8192);
+			  java.io.ByteArrayOutputStream bytes = new java.io.ByteArrayOutputStream(chunkSize);
+			  sbyte[] chunk = new sbyte[chunkSize];
+			  int remaining = n;
+			  while (remaining > 0)
+			  {
+				  // A short read leaves the loop early; the string is then built from whatever
+				  // bytes did arrive.
+				  int count = read(chunk, 0, Math.Min(remaining, chunk.Length));
+				  if (count <= 0)
+				  {
+					  break;
+				  }
+				  bytes.write(chunk, 0, count);
+				  remaining -= count;
+			  }
+			  semiRes0 = com.ms.vjsharp.lang.StringImpl.createString(bytes.toByteArray());
+			}
+			catch (java.io.IOException e)
+			{
+			}
+			
+			return semiRes0;
+		}
+
+		/// <summary>
+		/// LLConfig.binaryMode picks the wire form: read() for binary, crack() for text.
+		/// </summary>
+		public virtual LLValue readValue()
+		{
+			LLValue semiRes1;
+			if (com.alravia.api.LLConfig.binaryMode)
+			{
+				semiRes1 = com.alravia.api.LLValue.read(this);
+			}
+			else
+			{
+				semiRes1 = com.alravia.api.LLValue.crack(this);
+			}
+			return semiRes1;
+		}
+
+		public virtual String getEncoding()
+		{
+			return this.fEncoding;
+		}
+
+		override public object MemberwiseClone() {
+		  return base.MemberwiseClone();
+		}
+		
+		override public String ToString() {
+		  return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+	}
+
+}

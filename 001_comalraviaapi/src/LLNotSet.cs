@@ -1,0 +1,94 @@
+using ms.vj.stubs;
+using System;
+
+using java.io;
+
+namespace com.alravia.api {
+
+	/// <summary>
+	/// The unset value, type code 7, written as "N" in text form.
+	/// </summary>
+	public class LLNotSet:com.alravia.api.LLInstance {
+
+
+		public LLNotSet()
+		{
+
+		}
+
+
+		virtual public bool isUndefined()
+		{
+
+			return true;
+		}
+
+
+		virtual public bool isDefined()
+		{
+			return false;
+		}
+
+
+		override public int type()
+		{
+			return 7;
+		}
+
+
+		public override String ToString()
+		{
+			return "N";
+		}
+
+
+		override public void format(LLOutputStream stream)
+		{
+			stream.writeString("N");
+		}
+
+
+		/// <summary>
+		/// Reads one character. An 'N' ends the loop through error_flag, and any other character is
+		/// consumed without being pushed back. Either way an LLNotSet is returned.
+		/// </summary>
+		public static LLNotSet crack(LLInputStream stream)
+		{
+			char ch;
+			bool end_flag = false;
+			bool error_flag = false;
+
+			while (!end_flag && !error_flag)
+			{
+				try 
+				{
+					ch = (char) stream.read();
+					if (ch == 'N')
+					{
+					    error_flag = true;
+					}
+					else
+					{
+					    end_flag = true;
+					}
+				} 
+				catch (java.io.IOException e)
+				{
+				    end_flag = true;
+					e.printStackTrace();
+				}
+			}
+			return (new LLNotSet());
+		}
+
+		/// <summary>
+		/// Binary form has no payload, so nothing is read from the stream.
+		/// </summary>
+		public static LLNotSet read(LLInputStream stream)
+		{
+		  return new LLNotSet();
+		}
+		
+	}
+
+}

@@ -1,0 +1,67 @@
+using com.alravia.api;
+using System.IO;
+
+namespace com.alravia.api
+{
+	public class LLUndefined : LLInstance
+	{
+		public LLUndefined()
+		{
+		}
+
+		public override int type()
+		{
+			return 0;
+		}
+
+		public override string ToString()
+		{
+			return "?";
+		}
+
+		public override void format(LLOutputStream stream)
+		{
+			stream.writeString("?");
+		}
+
+		/// <summary>
+		/// Skips characters until a '?' is read, or stops when reading throws; a new instance is
+		/// returned either way.
+		/// </summary>
+		public static LLUndefined crack(LLInputStream stream)
+		{
+			LLUndefined temp = new LLUndefined();
+
+			char c;
+			bool Complete = false;
+			bool Found = false;
+
+			while(!Complete && !Found)
+			{		
+				try
+				{
+					c = (char)stream.read();
+
+					if(c == '?')
+						Found = true;
+					else
+						Complete = false;
+				}
+				catch(java.io.IOException ex)
+				{
+					Complete = true;
+					ex.printStackTrace();
+				}
+			}
+			return temp;
+		}
+
+		/// <summary>
+		/// Reads nothing from the stream and always returns a new instance.
+		/// </summary>
+		public static LLUndefined read(LLInputStream stream)
+		{
+			return new LLUndefined();
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Security.AccessControl;
+using System.Security.Cryptography;
+using System.Security.Principal;
+
+namespace PreInstaller
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            if (args != null && args.Length > 0)
+            {
+                if (args[0] == "install")
+                {
+                    SetPermissions();
+                }
+            }
+        }
+        /// <summary>
+        /// Set permissions so that the service application has write access without requiring elevation per user
+        /// </summary>
+        public static void SetPermissions()
+        {
+            string dataPath = GetAppDataFolder();
+            /*add everyone to the ACL for the data folder, because we cannot install certain dlls without elevated rights*/
+            try
+            {
+                //this trustee identifies security principle "everyone"
+                SecurityIdentifier trustee = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                DirectoryInfo myDirectoryInfo = new DirectoryInfo(dataPath);
+                DirectorySecurity myDirectorySecurity = myDirectoryInfo.GetAccessControl();
+                myDirectorySecurity.AddAccessRule(new FileSystemAccessRule(
+                    trustee, FileSystemRights.Modify,
+                    InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                    PropagationFlags.None,
+                    AccessControlType.Allow));
+                myDirectoryInfo.SetAccessControl(myDirectorySecurity);
+            }
+            catch (Exception)
+            {
+            }
+
+        }
+        public static string GetAppDataFolder()
+        {
+            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\datasync-vendor.example\DataSyncApp";
+        }
+    }
+}
