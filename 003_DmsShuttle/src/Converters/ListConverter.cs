@@ -21,6 +21,8 @@ namespace DmsShuttle.Converters
          { return null; }
 
          var arr = new List<ListPropertyDescriptor<IList, T>>();
+         for (int i = 0; i < list.Count; i++)
+            arr.Add(new ListPropertyDescriptor<IList, T>(list, i));
          PropertyDescriptor[] pdArr = arr.ToArray();
          return new PropertyDescriptorCollection(pdArr);
       }
