@@ -4,7 +4,6 @@ namespace com.alravia.api
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	using java.io;
-	using java.lang;
 
 	[JavaFlags(32)]	
 	public class LLAssoc : LLInstance
@@ -322,6 +321,57 @@ namespace com.alravia.api
                 }
             }
 			return llassoc;
+		}
+
+		/// <summary>
+		/// Equal when the defaults are equal and each name holds an equal value in both.
+		/// </summary>
+		public override bool equals(LLInstance instance)
+		{
+			LLAssoc other = (LLAssoc)instance;
+			LLNameEnumerationEx names = enumerateNamesEx();
+			while (names.hasMoreElements())
+			{
+				LLValue name = names.nextName();
+				try
+				{
+					if (!fHash.get(name).Equals(other.fHash.get(name)))
+						return false;
+				}
+				catch (LLUnknownFieldException)
+				{
+					return false;
+				}
+			}
+			return fUnknown.Equals(other.fUnknown);
+		}
+
+		/// <summary>
+		/// The tag, the default value, the number of entries, then each name and value.
+		/// </summary>
+		public override void write(LLOutputStream stream)
+		{
+			LLNameEnumerationEx names = enumerateNamesEx();
+			stream.writeInt(LLValue.LL_ASSOC);
+			fUnknown.write(stream);
+			stream.writeInt(fHash.size());
+			while (names.hasMoreElements())
+			{
+				LLValue name = names.nextName();
+				name.write(stream);
+				fHash.get(name).write(stream);
+			}
+		}
+
+		public static LLAssoc read(LLInputStream stream)
+		{
+			LLAssoc assoc = new LLAssoc(LLValue.read(stream));
+			for (int n = stream.readInt(); n > 0; n--)
+			{
+				LLValue name = LLValue.read(stream);
+				assoc.add(name, LLValue.read(stream));
+			}
+			return assoc;
 		}
 	}
 }

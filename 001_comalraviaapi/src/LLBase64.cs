@@ -12,7 +12,30 @@ namespace com.alravia.api
 	/// </summary>
 	public class LLBase64
 	{
-		public static readonly char[] alphabet;
+		public static readonly char[] alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/".ToCharArray();
+
+		/// <summary>
+		/// Each three bytes become four characters of the alphabet; the last group is padded
+		/// with '='.
+		/// </summary>
+		public static System.String encode(sbyte[] data)
+		{
+			System.Text.StringBuilder text = new System.Text.StringBuilder((data.Length + 2) / 3 * 4);
+			for (int i = 0; i < data.Length; i += 3)
+			{
+				int n = Math.Min(3, data.Length - i);
+				int group = (byte) data[i] << 16;
+				if (n > 1)
+					group |= (byte) data[i + 1] << 8;
+				if (n > 2)
+					group |= (byte) data[i + 2];
+				text.Append(alphabet[(group >> 18) & 63]);
+				text.Append(alphabet[(group >> 12) & 63]);
+				text.Append(n > 1 ? alphabet[(group >> 6) & 63] : '=');
+				text.Append(n > 2 ? alphabet[group & 63] : '=');
+			}
+			return text.ToString();
+		}
 
 		public static System.String encode(System.String s)
 		{

@@ -27,9 +27,20 @@ namespace com.alravia.api
 			return AUTH_TYPE;
 		}
 
+		/// <summary>
+		/// Appends base64 of "user:password" and needs no further round trip.
+		/// </summary>
+		public virtual bool AddAuthentication(System.String methodHTTP, System.String serverURI, System.String authSchemes, System.String authData, System.String userName, System.String userPassword, java.lang.StringBuffer authHeader, bool[] needMoreData)
+		{
+			authHeader.append(LLBase64.encode(userName + ":" + userPassword));
+			needMoreData[0] = false;
+			fCredentialSet = true;
+			return true;
+		}
+
 		public virtual bool IsInAuthenticationSequence()
 		{
-			// True only while fCredentialSet is set. Reset clears it, and nothing shown sets it.
+			// True once AddAuthentication has sent the credentials, until Reset clears it.
 			return fCredentialSet;
 		}
 

@@ -4,7 +4,6 @@ namespace com.alravia.api
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	using java.io;
-	using java.lang;
 
 	[JavaFlags(32)]
 	public class LLBoolean : LLInstance
@@ -161,6 +160,22 @@ namespace com.alravia.api
                 }
             }
 			return new LLBoolean(flag2);
+		}
+
+		public override bool equals(LLInstance instance)
+		{
+			return fValue == ((LLBoolean) instance).fValue;
+		}
+
+		public override void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_BOOLEAN);
+			stream.writeInt(fValue ? LLValue.LL_TRUE : LLValue.LL_FALSE);
+		}
+
+		public static LLBoolean read(LLInputStream stream)
+		{
+			return new LLBoolean(stream.readInt() != LLValue.LL_FALSE);
 		}
 	}
 }

@@ -82,6 +82,14 @@ namespace com.alravia.api {
 			return semiRes1;
 		}
 
+		/// <summary>
+		/// Pushes one byte back onto the stream, for the next read.
+		/// </summary>
+		public virtual void unread(int b)
+		{
+			this.fStream.unread(b);
+		}
+
 		public virtual String getEncoding()
 		{
 			return this.fEncoding;

@@ -126,6 +126,17 @@ namespace com.alravia.api {
 			return new LLInteger(n);
 		}
 
+		override public void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_INTEGER);
+			stream.writeInt(this.fInteger);
+		}
+
+		public static LLInteger read(LLInputStream stream)
+		{
+			return new LLInteger(stream.readInt());
+		}
+
 	} // end class
 
 } // end namespace

@@ -66,6 +66,42 @@ namespace com.alravia.api {
 			this.fList.removeAllElements();
 		}
 
+		/// <summary>
+		/// The element at position n; outside 0 to size()-1 throws LLIndexOutOfBoundsException,
+		/// as do set and remove.
+		/// </summary>
+		override public LLValue get(int n)
+		{
+			checkIndex(n);
+			return (LLValue) this.fList.elementAt(n);
+		}
+
+		/// <summary>
+		/// A null value is stored as an unset LLValue, as in add.
+		/// </summary>
+		override public void set(int n, LLValue value)
+		{
+			checkIndex(n);
+			this.fList.setElementAt(value == null ? new LLValue() : value, n);
+		}
+
+		/// <summary>
+		/// Later elements move down one position.
+		/// </summary>
+		override public void remove(int n)
+		{
+			checkIndex(n);
+			this.fList.removeElementAt(n);
+		}
+
+		private void checkIndex(int n)
+		{
+			if (n < 0 || n >= this.fList.size())
+			{
+				throw new LLIndexOutOfBoundsException(n);
+			}
+		}
+
 
 		/// <summary>
 		/// Only compares up to the length of the shorter list, so lists that differ only in length
@@ -185,6 +221,30 @@ namespace com.alravia.api {
 		/// </summary>
 		virtual public java.util.Vector toVector() {
 		  return fList;
+		}
+
+		/// <summary>
+		/// The tag, the number of elements, then each element in its own binary form.
+		/// </summary>
+		override public void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_LIST);
+			stream.writeInt(this.fList.size());
+			java.util.Enumeration xe = this.fList.elements();
+			while (xe.hasMoreElements())
+			{
+				((LLValue) xe.nextElement()).write(stream);
+			}
+		}
+
+		public static LLList read(LLInputStream stream)
+		{
+			LLList list = new LLList();
+			for (int n = stream.readInt(); n > 0; n--)
+			{
+				list.add(LLValue.read(stream));
+			}
+			return list;
 		}
 	}
 

@@ -120,6 +120,27 @@ namespace com.alravia.api {
 			}
 			return n;
 		}
+
+		override public bool equals(LLInstance instance)
+		{
+			return (this.fLong == ((LLLong) instance).fLong);
+		}
+
+		/// <summary>
+		/// The 64 bits, high int first.
+		/// </summary>
+		override public void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_LONG);
+			stream.writeInt((int) (this.fLong >> 32));
+			stream.writeInt((int) this.fLong);
+		}
+
+		public static LLLong read(LLInputStream stream)
+		{
+			long high = stream.readInt();
+			return new LLLong((high << 32) | (uint) stream.readInt());
+		}
 	}
 
 }

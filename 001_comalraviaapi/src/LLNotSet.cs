@@ -88,6 +88,16 @@ namespace com.alravia.api {
 		{
 		  return new LLNotSet();
 		}
+
+		override public bool equals(LLInstance instance)
+		{
+		  return true;
+		}
+
+		override public void write(LLOutputStream stream)
+		{
+		  stream.writeInt(LLValue.LL_NOTSET);
+		}
 		
 	}
 

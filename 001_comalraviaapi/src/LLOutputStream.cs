@@ -53,10 +53,9 @@ namespace com.alravia.api
 			
 			try
 			{
-				// The prefix is the character count, not the byte count, so multi-byte encodings
-				// can give a prefix smaller than the bytes written.
+				// The prefix is the byte count, which readString reads back.
 				if (fBinaryMode)
-					writeInt(length);
+					writeInt(bytes.Length);
 				
 				write(bytes);
 			}

@@ -160,5 +160,17 @@ namespace com.alravia.api
 
 			return new LLPoint(x, y);
 		}
+
+		public override void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_POINT);
+			stream.writeInt(fX);
+			stream.writeInt(fY);
+		}
+
+		public static LLPoint read(LLInputStream stream)
+		{
+			return new LLPoint(stream.readInt(), stream.readInt());
+		}
 	} // public class LLPoint
 }

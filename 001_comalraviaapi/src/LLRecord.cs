@@ -140,7 +140,7 @@ namespace com.alravia.api
 			// equal prefix count as equal.
 			while (e1.hasMoreElements() && e2.hasMoreElements())
 			{
-				if (!((LLValue) e1.nextElement()).Equals((LLValue) e2.nextElement()))
+				if (!e1.nextElement().Equals(e2.nextElement()))
 				{
 					match = false;
 					break;
@@ -304,6 +304,31 @@ namespace com.alravia.api
 				}
 			}
 
+			return record;
+		}
+
+		/// <summary>
+		/// The tag, the number of fields, then each name and value.
+		/// </summary>
+		public override void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_RECORD);
+			stream.writeInt(fNames.size());
+			for (int i = 0; i < fNames.size(); i++)
+			{
+				new LLValue(fNames.elementAt(i).ToString()).write(stream);
+				((LLValue) fValues.elementAt(i)).write(stream);
+			}
+		}
+
+		public static LLRecord read(LLInputStream stream)
+		{
+			LLRecord record = new LLRecord();
+			for (int n = stream.readInt(); n > 0; n--)
+			{
+				System.String name = LLValue.read(stream).ToString();
+				record.addNameValue(name, LLValue.read(stream));
+			}
 			return record;
 		}
 	} // public class LLRecord

@@ -212,6 +212,15 @@ namespace com.alravia.api
 		{
 			return new LLString(stream.readString());
 		}
+
+		/// <summary>
+		/// The tag, then the string with its length before it.
+		/// </summary>
+		public override void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_STRING);
+			stream.writeString(fString);
+		}
 		
 		// Data
 		private System.String fString;

@@ -245,7 +245,7 @@ namespace com.alravia.api
 			// sizes can count as equal.
 			while (n1.hasMoreElements() && n2.hasMoreElements())
 			{
-				if (!((LLValue) n1.nextElement()).Equals((LLValue) n2.nextElement()))
+				if (!n1.nextElement().Equals(n2.nextElement()))
 				{
 					match = false;
 					break;
@@ -470,6 +470,49 @@ namespace com.alravia.api
 				}
 			}
 			
+			return table;
+		}
+
+		/// <summary>
+		/// The tag, the number of columns and their names, the number of rows, then each row's
+		/// cells in column order.
+		/// </summary>
+		public override void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_TABLE);
+			stream.writeInt(fNames.size());
+			for (int i = 0; i < fNames.size(); i++)
+			{
+				new LLValue(fNames.elementAt(i).ToString()).write(stream);
+			}
+			stream.writeInt(fRows.size());
+			for (int r = 0; r < fRows.size(); r++)
+			{
+				java.util.Vector row = (java.util.Vector) fRows.elementAt(r);
+				for (int i = 0; i < row.size(); i++)
+				{
+					((LLValue) row.elementAt(i)).write(stream);
+				}
+			}
+		}
+
+		public static LLTable read(LLInputStream stream)
+		{
+			LLTable table = new LLTable();
+			int width = stream.readInt();
+			for (int i = 0; i < width; i++)
+			{
+				table.fNames.addElement(new LLName(LLValue.read(stream).ToString()));
+			}
+			for (int r = stream.readInt(); r > 0; r--)
+			{
+				java.util.Vector row = new java.util.Vector();
+				for (int i = 0; i < width; i++)
+				{
+					row.addElement(LLValue.read(stream));
+				}
+				table.fRows.addElement(row);
+			}
 			return table;
 		}
 	} // public class LLTable

@@ -63,5 +63,21 @@ namespace com.alravia.api
 		{
 			return new LLUndefined();
 		}
+
+		/// <summary>
+		/// Two undefined values are always equal.
+		/// </summary>
+		public override bool equals(LLInstance instance)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// The tag alone.
+		/// </summary>
+		public override void write(LLOutputStream stream)
+		{
+			stream.writeInt(LLValue.LL_UNDEFINED);
+		}
 	}
 }

@@ -1729,14 +1729,30 @@ namespace com.alravia.api
             {
                 value = (LLValue) anObject;
                 if (type() == value.type())
-                    if (size() == value.size())
-                        if (width() == value.width())
+                    if (measure(fInstance, false) == measure(value.fInstance, false))
+                        if (measure(fInstance, true) == measure(value.fInstance, true))
                             if (fInstance == value.fInstance)
                                 answer = true;
                             else
                                 answer = fInstance.equals(value.fInstance);
             }
             return (answer);
+        }
+
+        /// <summary>
+        /// The size, or the width, of an instance; 0 for a kind that has none, so that Equals can
+        /// compare every kind.
+        /// </summary>
+        private static int measure(LLInstance instance, bool width)
+        {
+            try
+            {
+                return width ? instance.width() : instance.size();
+            }
+            catch (LLIllegalOperationException)
+            {
+                return 0;
+            }
         }
 
         /// <summary>
