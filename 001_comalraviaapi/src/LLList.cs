@@ -167,7 +167,7 @@ namespace com.alravia.api {
 
 		/// <summary>
 		/// Text parser. The first start character is pushed back and read again in state 1. After
-		/// it, an immediate '}' means an empty list; ',' separates elements; the end character
+		/// it, an immediate end character means an empty list; ',' separates elements; the end character
 		/// finishes. Any other character stops parsing with whatever elements were read so far.
 		/// </summary>
 		public static LLList crack(LLInputStream stream, char start, char end)
@@ -189,7 +189,7 @@ namespace com.alravia.api {
 					}
 					else if (state == 1 && ch == start) {
 						ch = (char) stream.read();
-						if (ch == '}') {
+						if (ch == end) {
 							end_flag = true;
 						}
 						else {
