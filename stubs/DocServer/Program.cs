@@ -178,11 +178,11 @@ namespace DocServer
                 reply.add("_Cookie", cookie != null && cookie.isString() && cookie.ToString().Length > 0 ? cookie.ToString() : "ticket-" + Interlocked.Increment(ref Tickets));
                 reply.add("_Status", 0);
                 reply.add("_ErrMsg", "");
-                var output2 = new java.io.OutputStream(output);
-                new LLOutputStream(output2, "UTF-8").writeValue(reply);
+                var wire = new java.io.OutputStream(output);
+                new LLOutputStream(wire, "UTF-8").writeValue(reply);
                 if (download)
-                    output2.write((sbyte[])(object)LastUpload);
-                output2.flush();
+                    wire.write((sbyte[])(object)LastUpload);
+                wire.flush();
             }
         }
 
