@@ -24,28 +24,44 @@ namespace Example
             LLValue config = new LLValue().setAssoc();
             LLValue headers = new LLValue().setAssoc();
             config.add("HTTPS", 0);
-            for (int i = 3; i < args.Length; i++)
+            int port;
+            string file = args[2], text;
+            try
             {
-                switch (args[i])
+                port = int.Parse(args[1]);
+                text = File.ReadAllText(file);
+                for (int i = 3; i < args.Length; i++)
                 {
-                    case "--cgi": config.add("LivelinkCGI", args[++i]); break;
-                    case "--https": config.add("HTTPS", 1); break;
-                    case "--ca": config.add("CARootCerts", File.ReadAllText(args[++i])); break;
-                    case "--no-verify": config.add("VerifyServer", 0); break;
-                    case "--http-user": config.add("HTTPUserName", args[++i]); break;
-                    case "--http-password": config.add("HTTPPassword", args[++i]); break;
-                    case "--header": string[] pair = args[++i].Split(new[] { '=' }, 2); headers.add(pair[0], pair[1]); break;
-                    case "--utf8": config.add("Encoding", "UTF-8"); break;
-                    case "--binary": LLConfig.binaryMode = true; break;
-                    default: Console.Error.WriteLine(Usage); return 2;
+                    switch (args[i])
+                    {
+                        case "--cgi": config.add("LivelinkCGI", args[++i]); break;
+                        case "--https": config.add("HTTPS", 1); break;
+                        case "--ca": config.add("CARootCerts", File.ReadAllText(args[++i])); break;
+                        case "--no-verify": config.add("VerifyServer", 0); break;
+                        case "--http-user": config.add("HTTPUserName", args[++i]); break;
+                        case "--http-password": config.add("HTTPPassword", args[++i]); break;
+                        case "--header": string[] pair = args[++i].Split(new[] { '=' }, 2); headers.add(pair[0], pair[1]); break;
+                        case "--utf8": config.add("Encoding", "UTF-8"); break;
+                        case "--binary": LLConfig.binaryMode = true; break;
+                        default: Console.Error.WriteLine(Usage); return 2;
+                    }
                 }
+            }
+            catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+            {
+                Console.Error.WriteLine(Usage);
+                return 2;
+            }
+            catch (IOException e)
+            {
+                Console.Error.WriteLine(e.Message);
+                return 2;
             }
             if (headers.size() > 0)
                 config.add("HTTPExtraHeaders", headers);
 
-            var session = new LLSession(args[0], int.Parse(args[1]), "docs", "Admin", "secret", config);
+            var session = new LLSession(args[0], port, "docs", "Admin", "secret", config);
             var documents = new LAPI_DOCUMENTS(session);
-            string file = args[2];
             string copy = file + ".downloaded";
 
             LLValue objInfo = new LLValue(), versionInfo = new LLValue();
@@ -56,7 +72,7 @@ namespace Example
             status = documents.FetchVersion(2000, 2000, 1, copy);
             Report("FetchVersion to " + copy, session, status);
             if (status == 0)
-                Console.WriteLine("  " + new FileInfo(copy).Length + " bytes, same as the upload: " + (File.ReadAllText(copy) == File.ReadAllText(file)));
+                Console.WriteLine("  " + new FileInfo(copy).Length + " bytes, same as the upload: " + (File.ReadAllText(copy) == text));
 
             LLValue attributes = new LLValue();
             status = new LAPI_USERS(session).GetUserInfo("Admin", attributes);
