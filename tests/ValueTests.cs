@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using com.alravia.api;
 using Xunit;
 
@@ -73,6 +74,51 @@ namespace Backend.Tests
             Assert.Equal(one, other);
             other.setInteger("k", 2);
             Assert.NotEqual(one, other);
+            Assert.False(one.Equals(null));
+
+            // The kinds compare their lengths too, not only the common part.
+            Assert.False(LLList.crack(Values.Input("{1}"), '{', '}').equals(LLList.crack(Values.Input("{1,2}"), '{', '}')));
+            Assert.False(LLRecord.crack(Values.Input("R<'a'=1>")).equals(LLRecord.crack(Values.Input("R<'a'=1,'b'=2>"))));
+        }
+
+        [Fact]
+        public void SettersByPositionAndNameStoreTheKindTheyName()
+        {
+            LLValue list = new LLValue().setList();
+            list.setSize(5);
+            list.setError(0, -3);
+            list.setInteger(1, "12");
+            list.setLong(2, 5);
+            list.setLong(3, "6");
+            list.setDouble(4, "1.5");
+            Assert.Equal(new[] { LLValue.LL_ERROR, LLValue.LL_INTEGER, LLValue.LL_LONG, LLValue.LL_LONG, LLValue.LL_DOUBLE },
+                new[] { 0, 1, 2, 3, 4 }.Select(i => list.toValue(i).type()));
+
+            LLValue assoc = new LLValue().setAssoc();
+            assoc.add("n", 0);
+            assoc.add("e", 0);
+            assoc.setLong("n", 5);
+            assoc.setError("e", -3);
+            Assert.Equal(LLValue.LL_LONG, assoc.toValue("n").type());
+            Assert.True(assoc.toValue("e").isError());
+        }
+
+        [Fact]
+        public void TextCutShortEndsAndAFailedReadOrWriteIsThrown()
+        {
+            foreach (string text in new[] { "A<1,?,'a'=1", "R<'a'=1", "'abc" })
+                Assert.IsType<LLIOException>(Values.Finishes(() => Record.Exception(() => LLValue.crack(Values.Input(text)))));
+            Values.Finishes(() => LLUndefined.crack(Values.Input("x")));
+            foreach (string text in new[] { "5", "" })
+            {
+                LLInputStream input = Values.Input(text);
+                LLValue.crack(input);
+                Assert.Equal(-1, input.read());
+            }
+
+            Assert.Throws<LLIOException>(() => LLValue.crack(Values.Input("R<'a'=1,'b'=", true)));
+            Assert.Throws<LLIOException>(() => LLValue.crack(Values.Input("(3,", true)));
+            Assert.Throws<LLIOException>(() => new LLOutputStream(new Values.FailingOutput(), false).writeString("lost"));
         }
 
         [Fact]

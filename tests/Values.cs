@@ -62,5 +62,40 @@ namespace Backend.Tests
             var stream = new MemoryStream((byte[])(object)bytes.toByteArray());
             return new LLInputStream(new java.io.PushbackInputStream(new java.io.InputStream(stream)));
         }
+
+        /// <summary>The text's bytes, then the end of the stream, or a read failure when failAtEnd.</summary>
+        public static LLInputStream Input(string text, bool failAtEnd = false)
+        {
+            var stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text));
+            return new LLInputStream(new java.io.PushbackInputStream(failAtEnd ? new Failing(stream) : new java.io.InputStream(stream)));
+        }
+
+        /// <summary>Gives up within five seconds, so that a parser that loops fails its test.</summary>
+        public static T Finishes<T>(System.Func<T> parse)
+        {
+            var task = System.Threading.Tasks.Task.Run(parse);
+            Assert.True(task.Wait(5000), "the parse did not end");
+            return task.Result;
+        }
+
+        class Failing : java.io.InputStream
+        {
+            readonly MemoryStream fStream;
+            public Failing(MemoryStream stream) { fStream = stream; }
+            public override int read()
+            {
+                int b = fStream.ReadByte();
+                if (b < 0)
+                    throw new java.io.IOException("connection reset");
+                return b;
+            }
+        }
+
+        /// <summary>An output whose every write fails.</summary>
+        public class FailingOutput : java.io.OutputStream
+        {
+            public override void write(int b) => throw new java.io.IOException("disk full");
+            public override void write(sbyte[] b, int off, int len) => throw new java.io.IOException("disk full");
+        }
     }
 }

@@ -283,10 +283,15 @@ namespace com.alravia.api
                                     else
                                     {
                                         // In state 3, any character other than ',' or '>' is
-                                        // skipped without error.
+                                        // skipped without error; the end of the stream, read as
+                                        // '\uffff', before the '>' is a failed read.
                                         if (chr1 == '>')
                                         {
                                             flag1 = true;
+                                        }
+                                        else if (chr1 == '\uffff')
+                                        {
+                                            throw new EOFException();
                                         }
                                     }
                                 }
@@ -317,18 +322,20 @@ namespace com.alravia.api
                 catch (IOException ioe)
                 {
                     flag = true;
-                    ioe.printStackTrace();
+                    throw new LLIOException(ioe.Message);
                 }
             }
 			return llassoc;
 		}
 
 		/// <summary>
-		/// Equal when the defaults are equal and each name holds an equal value in both.
+		/// Equal when the defaults are equal, and both hold the same names with equal values.
 		/// </summary>
 		public override bool equals(LLInstance instance)
 		{
 			LLAssoc other = (LLAssoc)instance;
+			if (size() != other.size())
+				return false;
 			LLNameEnumerationEx names = enumerateNamesEx();
 			while (names.hasMoreElements())
 			{

@@ -156,7 +156,7 @@ namespace com.alravia.api
                 {
                     ioexception = ioe;
                     flag = true;
-                    ioexception.printStackTrace();
+                    throw new LLIOException(ioexception.Message);
                 }
             }
 			return new LLBoolean(flag2);

@@ -367,6 +367,8 @@ namespace com.alravia.api
 			java.lang.StringBuffer line = new java.lang.StringBuffer();
 			for (int ch = input.read(); ch != '\n'; ch = input.read())
 			{
+				if (ch < 0)
+					throw new java.io.EOFException();
 				if (ch != '\r')
 					line.append((char) ch);
 			}

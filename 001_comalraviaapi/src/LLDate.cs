@@ -69,11 +69,13 @@ namespace com.alravia.api {
 					buffer.append(ch);
 					ch = (char) stream.read();
 				}
-				stream.unread(ch);
+				// The end of the stream, read as '\uffff', is not pushed back.
+				if (ch != '\uffff')
+					stream.unread(ch);
 			}
 			catch (java.io.IOException e)
 			{
-				e.printStackTrace();
+				throw new LLIOException(e.Message);
 			}
 			String[] parts = buffer.ToString().Split(new char[] {'/', ':'}, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length != 6)

@@ -82,11 +82,13 @@ namespace com.alravia.api {
 					buffer.append(ch);
 					ch = (char) stream.read();
 				}
-				stream.unread(ch);
+				// The end of the stream, read as '\uffff', is not pushed back.
+				if (ch != '\uffff')
+					stream.unread(ch);
 			}
 			catch (java.io.IOException e)
 			{
-				e.printStackTrace();
+				throw new LLIOException(e.Message);
 			}
 			return new LLDouble(buffer.ToString());
 		}

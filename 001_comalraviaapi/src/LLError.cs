@@ -51,7 +51,7 @@ namespace com.alravia.api {
 			}
 			catch (java.io.IOException e)
 			{
-				e.printStackTrace();
+				throw new LLIOException(e.Message);
 			}
 			return new LLError(LLInteger.crack(stream).toInteger());
 		}

@@ -34,8 +34,7 @@ namespace com.alravia.api {
 			try
 			{
 			  int n = this.readInt();
-			  // A negative length is rejected, but the IOException is swallowed below, so callers
-			  // get null.
+			  // A negative length is rejected; the IOException is thrown on as LLIOException.
 			  if (n < 0)
 			  {
 				  throw new java.io.IOException("Invalid string length: " + n.ToString());
@@ -60,6 +59,7 @@ namespace com.alravia.api {
 			}
 			catch (java.io.IOException e)
 			{
+				throw new LLIOException(e.Message);
 			}
 			
 			return semiRes0;

@@ -111,15 +111,16 @@ namespace com.alravia.api {
 						// NumberFormatException, which the IOException handler below does not
 						// catch.
 						n = java.lang.Integer.parseInt(buffer.ToString(), 10);
-						stream.unread((int) ch);
+						// The end of the stream, read as '\uffff', is not pushed back.
+						if (ch != '\uffff')
+							stream.unread((int) ch);
 						end_flag = true;
 					}
 					first=1;
 				} 
 				catch (java.io.IOException e) {
-					// On a read failure the value stays 0.
 					result_flag = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 

@@ -104,14 +104,13 @@ namespace com.alravia.api {
 
 
 		/// <summary>
-		/// Only compares up to the length of the shorter list, so lists that differ only in length
-		/// compare equal.
+		/// Equal when both lists have the same length and equal elements in order.
 		/// </summary>
 		override public bool equals(com.alravia.api.LLInstance instance)
 		{
 			java.util.Enumeration xe = this.fList.elements(), ye = ((com.alravia.api.LLList) instance).fList.elements();
 
-            bool eq = true;
+            bool eq = this.fList.size() == ((com.alravia.api.LLList) instance).fList.size();
 			
 			while (xe.hasMoreElements() && ye.hasMoreElements()) 
 			{
@@ -209,7 +208,7 @@ namespace com.alravia.api {
 				} 
 				catch (java.io.IOException e) {
 				    error_flag = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 

@@ -90,13 +90,15 @@ namespace com.alravia.api {
 						 ch == '8' || ch == '9') {
 						buffer.append(ch);
 					} else {
-						stream.unread((int) ch);
+						// The end of the stream, read as '\uffff', is not pushed back.
+						if (ch != '\uffff')
+							stream.unread((int) ch);
 						end_flag = true;
 					}
 					first = false;
 				} catch (java.io.IOException e) {
 					error_flag = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 			return new LLLong(buffer.ToString());

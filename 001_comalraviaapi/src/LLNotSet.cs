@@ -75,7 +75,7 @@ namespace com.alravia.api {
 				catch (java.io.IOException e)
 				{
 				    end_flag = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 			return (new LLNotSet());

@@ -27,8 +27,7 @@ namespace com.alravia.api
 		public virtual void  writeString(string s)
 		{
 			int length = com.ms.vjsharp.lang.StringImpl.length(s);
-			// In the empty-encoding case, or when decoding fails, this array is replaced or left
-			// as zero bytes of the character count.
+			// In the empty-encoding case this array is replaced; an unknown encoding throws.
 			sbyte[] bytes = new sbyte[length];
 			
 			if (!com.ms.vjsharp.lang.StringImpl.equals(fEncoding, ""))
@@ -45,7 +44,7 @@ namespace com.alravia.api
 				}
 				catch (java.io.UnsupportedEncodingException e)
 				{
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 			else
@@ -61,8 +60,7 @@ namespace com.alravia.api
 			}
 			catch (java.io.IOException e)
 			{
-				// Write failures are dropped; the caller gets no signal.
-				;
+				throw new LLIOException(e.Message);
 			}
 		}
 		

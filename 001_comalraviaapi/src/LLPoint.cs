@@ -144,17 +144,17 @@ namespace com.alravia.api
 						x = java.lang.Integer.parseInt(sbx.ToString(), 10);
 						y = java.lang.Integer.parseInt(sby.ToString(), 10);
 						// The terminator belongs to whatever follows the point, so it goes back on
-						// the stream.
-						stream.unread((int) c);
+						// the stream; the end of the stream does not.
+						if (c != '\uffff')
+							stream.unread((int) c);
 						done = true;
 					}
 				} 
 				catch (java.io.IOException e) 
 				{
-					// On a read failure the loop ends and a point of (0,0) is returned instead of
-					// an exception.
+					// A read failure is thrown, not a point of (0,0) returned.
 					err = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 

@@ -133,11 +133,9 @@ namespace com.alravia.api
 		/// </summary>
 		public override bool equals(LLInstance instance)
 		{
-			bool match = true;
+			bool match = size() == instance.size();
 			java.util.Enumeration e1 = fNames.elements();
 			java.util.Enumeration e2 = ((com.alravia.api.LLRecord)instance).fNames.elements();
-			// Only the overlapping prefix is compared, so records of different lengths with an
-			// equal prefix count as equal.
 			while (e1.hasMoreElements() && e2.hasMoreElements())
 			{
 				if (!e1.nextElement().Equals(e2.nextElement()))
@@ -281,6 +279,11 @@ namespace com.alravia.api
 								{
 									done = true;
 								}
+								else if (c == '\uffff')
+								{
+									// The end of the stream before the '>' is a failed read.
+									throw new java.io.EOFException();
+								}
 								// Any other character in state 2 is skipped without error.
 								break;
 							
@@ -298,9 +301,9 @@ namespace com.alravia.api
 				} 
 				catch (java.io.IOException e) 
 				{
-					// On a read failure the record built so far is returned, possibly partial.
+					// A read failure is thrown, not a partial record returned.
 					err = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 

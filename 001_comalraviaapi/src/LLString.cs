@@ -124,8 +124,12 @@ namespace com.alravia.api
 				try
 				{
                     
-                    // Each read is narrowed to one signed byte before use.
-                    cbyte = (sbyte)stream.read();
+                    // Each read is narrowed to one signed byte before use; the end of the
+                    // stream before the closing quote is a failed read.
+                    int next = stream.read();
+                    if (next == -1)
+                        throw new java.io.EOFException();
+                    cbyte = (sbyte)next;
 					c = (char) cbyte;
 					
 					switch (state)
@@ -176,9 +180,9 @@ namespace com.alravia.api
 				} 
 				catch (java.io.IOException e) 
 				{
-					// On a read failure the bytes collected so far are still decoded and returned.
+					// A read failure is thrown, not the bytes collected so far returned.
 					err = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}				
 			}
 			

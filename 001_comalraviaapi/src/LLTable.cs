@@ -235,14 +235,12 @@ namespace com.alravia.api
 		/// </summary>
 		public override bool equals(LLInstance instance)
 		{
-			bool match = true;
+			bool match = size() == instance.size() && width() == instance.width();
 			java.util.Enumeration e1;
 			java.util.Enumeration e2;
 			
 			java.util.Enumeration n1 = fNames.elements();
 			java.util.Enumeration n2 = ((com.alravia.api.LLTable)instance).fNames.elements();
-			// Only the overlapping prefix of names and of rows is compared, so tables of different
-			// sizes can count as equal.
 			while (n1.hasMoreElements() && n2.hasMoreElements())
 			{
 				if (!n1.nextElement().Equals(n2.nextElement()))
@@ -464,9 +462,9 @@ namespace com.alravia.api
 				} 
 				catch (java.io.IOException e) 
 				{
-					// On a read failure the table built so far is returned.
+					// A read failure is thrown, not a partial table returned.
 					err = true;
-					e.printStackTrace();
+					throw new LLIOException(e.Message);
 				}
 			}
 			

@@ -25,8 +25,8 @@ namespace com.alravia.api
 		}
 
 		/// <summary>
-		/// Skips characters until a '?' is read, or stops when reading throws; a new instance is
-		/// returned either way.
+		/// Skips characters until a '?' is read or the stream ends; a read failure throws
+		/// LLIOException.
 		/// </summary>
 		public static LLUndefined crack(LLInputStream stream)
 		{
@@ -45,12 +45,13 @@ namespace com.alravia.api
 					if(c == '?')
 						Found = true;
 					else
-						Complete = false;
+						// The end of the stream, read as '\uffff', ends the loop too.
+						Complete = c == '\uffff';
 				}
 				catch(java.io.IOException ex)
 				{
 					Complete = true;
-					ex.printStackTrace();
+					throw new LLIOException(ex.Message);
 				}
 			}
 			return temp;

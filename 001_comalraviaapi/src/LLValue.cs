@@ -1031,7 +1031,7 @@ namespace com.alravia.api
 
         public virtual void setError(int n, int value)
         {
-            fInstance.set(n, new LLValue(value));
+            fInstance.set(n, new LLValue().setError(value));
         }
 
         public virtual void setInteger(int n, int value)
@@ -1046,17 +1046,17 @@ namespace com.alravia.api
 
         public virtual void setInteger(int n, String value)
         {
-            fInstance.set(n, new LLValue(value));
+            fInstance.set(n, new LLValue().setInteger(value));
         }
 
         public virtual void setLong(int n, int value)
         {
-            fInstance.set(n, new LLValue(value));
+            fInstance.set(n, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, java.lang.Integer value)
         {
-            fInstance.set(n, new LLValue(value));
+            fInstance.set(n, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, long value)
@@ -1071,12 +1071,12 @@ namespace com.alravia.api
 
         public virtual void setLong(int n, String value)
         {
-            fInstance.set(n, new LLValue(value));
+            fInstance.set(n, new LLValue().setLong(value));
         }
 
         public virtual void setDouble(int n, String value)
         {
-            fInstance.set(n, new LLValue(value));
+            fInstance.set(n, new LLValue().setDouble(value));
         }
 
         public virtual void setDouble(int n, float value)
@@ -1178,12 +1178,12 @@ namespace com.alravia.api
 
         public virtual void setError(String name, int value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setError(value));
         }
 
         public virtual void setError(LLValue name, int value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setError(value));
         }
 
         public virtual void setInteger(String name, int value)
@@ -1208,42 +1208,42 @@ namespace com.alravia.api
 
         public virtual void setInteger(String name, String value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setInteger(value));
         }
 
         public virtual void setInteger(LLValue name, String value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setInteger(value));
         }
 
         public virtual void setLong(String name, int value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(LLValue name, int value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(String name, java.lang.Integer value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(LLValue name, java.lang.Integer value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(String name, String value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(LLValue name, String value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setLong(value));
         }
 
         public virtual void setDouble(String name, float value)
@@ -1288,12 +1288,12 @@ namespace com.alravia.api
 
         public virtual void setDouble(String name, String value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setDouble(value));
         }
 
         public virtual void setDouble(LLValue name, String value)
         {
-            fInstance.set(name, new LLValue(value));
+            fInstance.set(name, new LLValue().setDouble(value));
         }
 
         public virtual void setString(String name, String value)
@@ -1428,12 +1428,12 @@ namespace com.alravia.api
 
         public virtual void setError(int n, String name, int value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setError(value));
         }
 
         public virtual void setError(int n, LLValue name, int value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setError(value));
         }
 
         public virtual void setInteger(int n, String name, int value)
@@ -1458,32 +1458,32 @@ namespace com.alravia.api
 
         public virtual void setInteger(int n, String name, String value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setInteger(value));
         }
 
         public virtual void setInteger(int n, LLValue name, String value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setInteger(value));
         }
 
         public virtual void setLong(int n, String name, int value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, LLValue name, int value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, String name, java.lang.Integer value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, LLValue name, java.lang.Integer value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, String name, long value)
@@ -1508,12 +1508,12 @@ namespace com.alravia.api
 
         public virtual void setLong(int n, String name, String value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setLong(value));
         }
 
         public virtual void setLong(int n, LLValue name, String value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setLong(value));
         }
 
         public virtual void setDouble(int n, String name, float value)
@@ -1558,12 +1558,12 @@ namespace com.alravia.api
 
         public virtual void setDouble(int n, String name, String value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setDouble(value));
         }
 
         public virtual void setDouble(int n, LLValue name, String value)
         {
-            fInstance.set(n, name, new LLValue(value));
+            fInstance.set(n, name, new LLValue().setDouble(value));
         }
 
         public virtual void setString(int n, String name, String value)
@@ -1723,9 +1723,8 @@ namespace com.alravia.api
             LLValue value;
             bool answer = false;
 
-            // The match is by the runtime class name string, not by an is/as test, so anything
-            // whose getName() returns a different name is treated as unequal.
-            if (ObjectImpl.getClass(anObject).getName().Equals("LLValue"))
+            // Anything that is not an LLValue, null among them, is unequal.
+            if (anObject is LLValue)
             {
                 value = (LLValue) anObject;
                 if (type() == value.type())
@@ -1792,10 +1791,10 @@ namespace com.alravia.api
 
             try
             {
-                // The cast to char happens before unread, so a -1 end-of-stream result is pushed
-                // back as a char value and matches no case below.
-                ch = (char) stream.read();
-                stream.unread(ch);
+                // The end of the stream, -1, is not pushed back and matches no case below.
+                ch = stream.read();
+                if (ch != -1)
+                    stream.unread(ch);
                 switch (ch)
                 {
                     case '0':
@@ -1872,11 +1871,11 @@ namespace com.alravia.api
             }
             catch (IOException e)
             {
-                // A read failure is only logged. The caller still gets a value, with no exception.
-                e.printStackTrace();
+                // A read failure is thrown on as LLIOException.
+                throw new LLIOException(e.Message);
             }
-            // An unrecognised first character, end of input or an I/O failure all give an
-            // undefined value, never null.
+            // An unrecognised first character or the end of input gives an undefined value, never
+            // null.
             if (instance == null)
                 instance = new LLUndefined();
             return (new LLValue(instance));
@@ -1966,11 +1965,11 @@ namespace com.alravia.api
             }
             catch (IOException e)
             {
-                // A read failure is only logged, the same as in crack.
-                e.printStackTrace();
+                // A read failure is thrown on, the same as in crack.
+                throw new LLIOException(e.Message);
             }
-            // An unknown tag or a failed read gives an undefined value. Any bytes of that entry
-            // that were not read stay in the stream.
+            // An unknown tag gives an undefined value. Any bytes of that entry that were not read
+            // stay in the stream.
             if (instance == null)
                 instance = new LLUndefined();
             return (new LLValue(instance));

@@ -110,7 +110,8 @@ namespace com.alravia.api
 			bool methodFound = false;
 			bool addedAuth = false;
 			java.util.StringTokenizer acceptableWA;
-			java.util.StringTokenizer acceptableData;
+			System.String[] acceptableData;
+			int dataIndex = 0;
 			StringBuffer authHeader = null;
 
 			// Before Initialize succeeds, and for any status other than 401 or 407, true is
@@ -132,11 +133,10 @@ namespace com.alravia.api
 				
 			}
 
-			// Schemes and data are paired by position, one line each; a missing data line becomes
-			// an empty string. If data has an empty line, StringTokenizer skips it and later data
-			// shifts onto the wrong scheme.
+			// Schemes and data are paired by position, one line each; an empty data line stays in
+			// its place, and a missing one becomes an empty string.
 			acceptableWA = new java.util.StringTokenizer(schemes, "\n");
-			acceptableData = new java.util.StringTokenizer(data, "\n");
+			acceptableData = data.Split('\n');
 			authHeader = new StringBuffer();
 
 			// Go through all authentication schemes received from the server
@@ -144,9 +144,9 @@ namespace com.alravia.api
 			{
 				// The tokens are in order
 				methodWA = ((System.Object) acceptableWA.nextElement()).ToString();
-				if (acceptableData.hasMoreElements())
+				if (dataIndex < acceptableData.Length)
 				{
-					dataHTTPWA = ((System.Object) acceptableData.nextElement()).ToString();
+					dataHTTPWA = acceptableData[dataIndex++];
 				}
 				else
 				{

@@ -131,7 +131,10 @@ namespace DocServer
         {
             var line = new StringBuilder();
             for (int ch = input.read(); ch != '\n'; ch = input.read())
+            {
+                if (ch < 0) throw new java.io.EOFException();
                 if (ch != '\r') line.Append((char)ch);
+            }
             return line.ToString();
         }
 

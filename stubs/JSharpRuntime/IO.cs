@@ -1,6 +1,5 @@
 // Stand-in for the J# runtime's java.io: only the members that the library calls, on .NET streams.
-// One difference from Java: a single-byte read at the end of a stream throws EOFException instead of
-// returning -1, so that a parser meeting a closed connection ends instead of looping on -1.
+// As in Java, a single-byte read gives -1 at the end of a stream, and readInt throws EOFException.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -42,13 +41,7 @@ namespace java.io
         protected InputStream() { }
         public InputStream(Stream stream) { fStream = stream; }
 
-        public virtual int read()
-        {
-            int b = fStream.ReadByte();
-            if (b < 0)
-                throw new EOFException();
-            return b;
-        }
+        public virtual int read() => fStream.ReadByte();
 
         /// <summary>The count read, or -1 at the end of the stream.</summary>
         public virtual int read(sbyte[] b, int off, int len)
@@ -95,7 +88,12 @@ namespace java.io
         {
             int value = 0;
             for (int i = 0; i < 4; i++)
-                value = (value << 8) | @in.read();
+            {
+                int b = @in.read();
+                if (b < 0)
+                    throw new EOFException();
+                value = (value << 8) | b;
+            }
             return value;
         }
 

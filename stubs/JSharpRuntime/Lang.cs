@@ -69,22 +69,12 @@ namespace com.ms.vjsharp.lang
         }
 
         public static string jloToString(object o) => o.GetType().FullName + "@" + o.GetHashCode().ToString("x");
-
-        public static java.lang.Class getClass(object o) => new java.lang.Class(o.GetType());
     }
 }
 
 namespace java.lang
 {
     public interface Cloneable { }
-
-    public class Class
-    {
-        private readonly global::System.Type fType;
-        public Class(global::System.Type type) { fType = type; }
-        /// <summary>The class's own name, without its namespace.</summary>
-        public string getName() => fType.Name;
-    }
 
     public class Throwable : global::System.Exception
     {
