@@ -24,17 +24,24 @@ namespace PreInstaller
         public static void SetPermissions()
         {
             string dataPath = GetAppDataFolder();
-            /*add everyone to the ACL for the data folder, because we cannot install certain dlls without elevated rights*/
+            /*let users add to the data folder, because we cannot install certain dlls without elevated rights;
+              each may modify only what they added, not the dlls another account put there*/
             try
             {
-                //this trustee identifies security principle "everyone"
-                SecurityIdentifier trustee = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                //this trustee identifies security principle "users"
+                SecurityIdentifier trustee = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);
+                SecurityIdentifier creator = new SecurityIdentifier(WellKnownSidType.CreatorOwnerSid, null);
                 DirectoryInfo myDirectoryInfo = new DirectoryInfo(dataPath);
                 DirectorySecurity myDirectorySecurity = myDirectoryInfo.GetAccessControl();
                 myDirectorySecurity.AddAccessRule(new FileSystemAccessRule(
-                    trustee, FileSystemRights.Modify,
-                    InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                    trustee, FileSystemRights.CreateFiles | FileSystemRights.CreateDirectories,
+                    InheritanceFlags.ContainerInherit,
                     PropagationFlags.None,
+                    AccessControlType.Allow));
+                myDirectorySecurity.AddAccessRule(new FileSystemAccessRule(
+                    creator, FileSystemRights.Modify,
+                    InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                    PropagationFlags.InheritOnly,
                     AccessControlType.Allow));
                 myDirectoryInfo.SetAccessControl(myDirectorySecurity);
             }
