@@ -59,25 +59,8 @@ namespace com.alravia.api {
 		/// </summary>
 		public static LLDate crack(LLInputStream stream)
 		{
-			java.lang.StringBuffer buffer = new java.lang.StringBuffer();
-			try
-			{
-				stream.read();
-				char ch = (char) stream.read();
-				while ("0123456789/:".IndexOf(ch) >= 0)
-				{
-					buffer.append(ch);
-					ch = (char) stream.read();
-				}
-				// The end of the stream, read as '\uffff', is not pushed back.
-				if (ch != '\uffff')
-					stream.unread(ch);
-			}
-			catch (java.io.IOException e)
-			{
-				throw new LLIOException(e.Message);
-			}
-			String[] parts = buffer.ToString().Split(new char[] {'/', ':'}, StringSplitOptions.RemoveEmptyEntries);
+			String buffer = stream.readToken("0123456789/:");
+			String[] parts = buffer.Split(new char[] {'/', ':'}, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length != 6)
 				throw new java.lang.NumberFormatException("Not a date: \"" + buffer + "\"");
 			return new LLDate(java.lang.Integer.parseInt(parts[0]), java.lang.Integer.parseInt(parts[1]), java.lang.Integer.parseInt(parts[2]),

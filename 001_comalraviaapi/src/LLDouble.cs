@@ -72,25 +72,7 @@ namespace com.alravia.api {
 		/// </summary>
 		public static LLDouble crack(LLInputStream stream)
 		{
-			java.lang.StringBuffer buffer = new java.lang.StringBuffer();
-			try
-			{
-				stream.read();
-				char ch = (char) stream.read();
-				while ("0123456789-+.Ee".IndexOf(ch) >= 0)
-				{
-					buffer.append(ch);
-					ch = (char) stream.read();
-				}
-				// The end of the stream, read as '\uffff', is not pushed back.
-				if (ch != '\uffff')
-					stream.unread(ch);
-			}
-			catch (java.io.IOException e)
-			{
-				throw new LLIOException(e.Message);
-			}
-			return new LLDouble(buffer.ToString());
+			return new LLDouble(stream.readToken("0123456789-+.Ee"));
 		}
 
 		/// <summary>

@@ -83,6 +83,33 @@ namespace com.alravia.api {
 		}
 
 		/// <summary>
+		/// Skips the type's prefix letter, then reads the characters found in chars; the first other
+		/// character is pushed back, the end of the stream is not. A read failure throws
+		/// LLIOException.
+		/// </summary>
+		public virtual String readToken(String chars)
+		{
+			java.lang.StringBuffer buffer = new java.lang.StringBuffer();
+			try
+			{
+				read();
+				int ch = read();
+				while (ch != -1 && chars.IndexOf((char) ch) >= 0)
+				{
+					buffer.append((char) ch);
+					ch = read();
+				}
+				if (ch != -1)
+					unread(ch);
+			}
+			catch (java.io.IOException e)
+			{
+				throw new LLIOException(e.Message);
+			}
+			return buffer.ToString();
+		}
+
+		/// <summary>
 		/// Pushes one byte back onto the stream, for the next read.
 		/// </summary>
 		public virtual void unread(int b)
