@@ -20,11 +20,10 @@ namespace DmsShuttle.Converters
          if (list == null || list.Count == 0)
          { return null; }
 
-         var arr = new List<ListPropertyDescriptor<IList, T>>();
+         var descriptors = new List<ListPropertyDescriptor<IList, T>>();
          for (int i = 0; i < list.Count; i++)
-            arr.Add(new ListPropertyDescriptor<IList, T>(list, i));
-         PropertyDescriptor[] pdArr = arr.ToArray();
-         return new PropertyDescriptorCollection(pdArr);
+            descriptors.Add(new ListPropertyDescriptor<IList, T>(list, i));
+         return new PropertyDescriptorCollection(descriptors.ToArray());
       }
 
       public override bool GetPropertiesSupported(ITypeDescriptorContext context)
