@@ -31,7 +31,7 @@ namespace com.alravia.api
 		[JavaFlags(0)]
 		public override int type()
 		{
-			return -18;
+			return LLValue.LL_ASSOC;
 		}
 
 		[JavaFlags(0)]

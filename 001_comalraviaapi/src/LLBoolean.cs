@@ -32,7 +32,7 @@ namespace com.alravia.api
 		[JavaFlags(0)]
 		public override int type()
 		{
-			return 5;
+			return LLValue.LL_BOOLEAN;
 		}
 
 		[JavaFlags(0)]

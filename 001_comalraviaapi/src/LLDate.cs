@@ -27,7 +27,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return -7;
+			return LLValue.LL_DATE;
 		}
 
 		override public java.util.Date toDate()

@@ -43,7 +43,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return -4;
+			return LLValue.LL_DOUBLE;
 		}
 
 		override public double toDouble()

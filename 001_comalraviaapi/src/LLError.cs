@@ -17,7 +17,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return 1;
+			return LLValue.LL_ERROR;
 		}
 
 		override public int toInteger()

@@ -11,7 +11,7 @@ namespace com.alravia.api {
 
 
 		/// <summary>
-		/// Type code of the value kind: 2 for integer, -2 for list, -8 for long, 7 for unset.
+		/// Type code of the value kind, one of the LL_ constants of LLValue.
 		/// </summary>
 		public abstract int type();
 

@@ -44,7 +44,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return 2;
+			return LLValue.LL_INTEGER;
 		}
 
 		override public int toInteger()

@@ -19,7 +19,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return - 2;
+			return LLValue.LL_LIST;
 		}
 
 

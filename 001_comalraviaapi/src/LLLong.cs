@@ -48,7 +48,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return -8;
+			return LLValue.LL_LONG;
 		}
 
 

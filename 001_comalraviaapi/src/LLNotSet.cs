@@ -32,7 +32,7 @@ namespace com.alravia.api {
 
 		override public int type()
 		{
-			return 7;
+			return LLValue.LL_NOTSET;
 		}
 
 

@@ -54,7 +54,7 @@ namespace com.alravia.api
 		/// </summary>
 		public override int type()
 		{
-			return 17;
+			return LLValue.LL_POINT;
 		}
 
 		public override bool equals(LLInstance instance)

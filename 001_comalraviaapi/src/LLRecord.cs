@@ -35,11 +35,11 @@ namespace com.alravia.api
 		}
 		
 		/// <summary>
-		/// Returns -109.
+		/// Returns LL_RECORD.
 		/// </summary>
 		public override int type()
 		{
-			return -109;
+			return LLValue.LL_RECORD;
 		}
 
 		/// <summary>

@@ -32,11 +32,11 @@ namespace com.alravia.api
 		}
 
 		/// <summary>
-		/// Returns -1.
+		/// Returns LL_STRING.
 		/// </summary>
 		public override int type()
 		{
-			return -1;
+			return LLValue.LL_STRING;
 		}
 
 		/// <summary>

@@ -32,11 +32,11 @@ namespace com.alravia.api
 		}
 		
 		/// <summary>
-		/// Returns -110.
+		/// Returns LL_TABLE.
 		/// </summary>
 		public override int type()
 		{
-			return -110;
+			return LLValue.LL_TABLE;
 		}
 
 		/// <summary>
@@ -90,9 +90,9 @@ namespace com.alravia.api
 			}
 			
 			int index = -1;
-			// Only a list value (type -2) with exactly one item per column becomes a row; anything
-			// else returns -1 and changes nothing.
-			if (value.type() == -2 && value.size() == fNames.size())
+			// Only a list value with exactly one item per column becomes a row; anything else
+			// returns -1 and changes nothing.
+			if (value.type() == LLValue.LL_LIST && value.size() == fNames.size())
 			{
 				index = fRows.size();
 				this.addRow((com.alravia.api.LLList)value.fInstance);

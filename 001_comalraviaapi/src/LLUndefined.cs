@@ -11,7 +11,7 @@ namespace com.alravia.api
 
 		public override int type()
 		{
-			return 0;
+			return LLValue.LL_UNDEFINED;
 		}
 
 		public override string ToString()

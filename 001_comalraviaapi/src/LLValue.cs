@@ -36,7 +36,7 @@ namespace com.alravia.api
         /// <summary>
         /// The numbers used for true and false.
         /// </summary>
-        public const int LL_TRUE = (1);
+        public const int LL_TRUE = 1;
         public const int LL_FALSE = 0;
         [JavaFlags(0x4)]
         public LLInstance fInstance;
@@ -224,47 +224,44 @@ namespace com.alravia.api
             return (new LLValue(value));
         }
 
-        /// <summary>
-        /// The type checks compare against literal codes that must match the LL_ constants above.
-        /// </summary>
         public virtual bool isUndefined()
         {
-            return (fInstance.type() == 0);
+            return (fInstance.type() == LL_UNDEFINED);
         }
 
         public virtual bool isDefined()
         {
-            return (fInstance.type() != 0);
+            return (fInstance.type() != LL_UNDEFINED);
         }
 
         public virtual bool isError()
         {
-            return (fInstance.type() == 1);
+            return (fInstance.type() == LL_ERROR);
         }
 
         public virtual bool isNotError()
         {
-            return (fInstance.type() != 1);
+            return (fInstance.type() != LL_ERROR);
         }
 
         public virtual bool isString()
         {
-            return (fInstance.type() == -1);
+            return (fInstance.type() == LL_STRING);
         }
 
         public virtual bool isNotString()
         {
-            return (fInstance.type() != -1);
+            return (fInstance.type() != LL_STRING);
         }
 
         public virtual bool isInteger()
         {
-            return (fInstance.type() == 2);
+            return (fInstance.type() == LL_INTEGER);
         }
 
         public virtual bool isNotInteger()
         {
-            return (fInstance.type() != 2);
+            return (fInstance.type() != LL_INTEGER);
         }
 
         /// <summary>
@@ -273,102 +270,102 @@ namespace com.alravia.api
         /// </summary>
         public virtual bool isSet()
         {
-            return (fInstance.type() != 7);
+            return (fInstance.type() != LL_NOTSET);
         }
 
         public virtual bool isNotSet()
         {
-            return (fInstance.type() == 7);
+            return (fInstance.type() == LL_NOTSET);
         }
 
         public virtual bool isBoolean()
         {
-            return (fInstance.type() == 5);
+            return (fInstance.type() == LL_BOOLEAN);
         }
 
         public virtual bool isNotBoolean()
         {
-            return (fInstance.type() != 5);
+            return (fInstance.type() != LL_BOOLEAN);
         }
 
         public virtual bool isDouble()
         {
-            return (fInstance.type() == -4);
+            return (fInstance.type() == LL_DOUBLE);
         }
 
         public virtual bool isNotDouble()
         {
-            return (fInstance.type() != -4);
+            return (fInstance.type() != LL_DOUBLE);
         }
 
         public virtual bool isDate()
         {
-            return (fInstance.type() == -7);
+            return (fInstance.type() == LL_DATE);
         }
 
         public virtual bool isNotDate()
         {
-            return (fInstance.type() != -7);
+            return (fInstance.type() != LL_DATE);
         }
 
         public virtual bool isList()
         {
-            return (fInstance.type() == -2);
+            return (fInstance.type() == LL_LIST);
         }
 
         public virtual bool isNotList()
         {
-            return (fInstance.type() != -2);
+            return (fInstance.type() != LL_LIST);
         }
 
         public virtual bool isAssoc()
         {
-            return (fInstance.type() == -18);
+            return (fInstance.type() == LL_ASSOC);
         }
 
         public virtual bool isNotAssoc()
         {
-            return (fInstance.type() != -18);
+            return (fInstance.type() != LL_ASSOC);
         }
 
         public virtual bool isRecord()
         {
-            return (fInstance.type() == -109);
+            return (fInstance.type() == LL_RECORD);
         }
 
         public virtual bool isNotRecord()
         {
-            return (fInstance.type() != -109);
+            return (fInstance.type() != LL_RECORD);
         }
 
         public virtual bool isTable()
         {
-            return (fInstance.type() == -110);
+            return (fInstance.type() == LL_TABLE);
         }
 
         public virtual bool isNotTable()
         {
-            return (fInstance.type() != -110);
+            return (fInstance.type() != LL_TABLE);
         }
 
         public virtual bool isPoint()
         {
-            return (fInstance.type() == 17);
+            return (fInstance.type() == LL_POINT);
         }
 
         public virtual bool isNotPoint()
         {
-            return (fInstance.type() != 17);
+            return (fInstance.type() != LL_POINT);
         }
 
         public virtual bool isLong()
         {
-            return (fInstance.type() == -8);
+            return (fInstance.type() == LL_LONG);
         }
 
         public virtual bool isNotLong()
         {
-            return (fInstance.type() != -8);
+            return (fInstance.type() != LL_LONG);
         }
 
         public virtual int toInteger()
