@@ -168,19 +168,19 @@ namespace com.alravia.api
 		{
             System.String name;
             java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer(8192);
-			LLNameEnumeration llnameenumeration = enumerateNames();
+			LLNameEnumeration names = enumerateNames();
             stringBuffer.append("A<1,");
             stringBuffer.append(fUnknown);
             stringBuffer.append(",");
-            while (llnameenumeration.hasMoreElements())
+            while (names.hasMoreElements())
             {
-                name = llnameenumeration.nextName();
+                name = names.nextName();
                 // The name is wrapped in an LLValue so it is written in value form, the same form
                 // format() uses.
                 stringBuffer.append(new LLValue(StringImpl.toString(name)));
                 stringBuffer.append("=");
                 stringBuffer.append(fHash.get(name));
-                if (llnameenumeration.hasMoreElements())
+                if (names.hasMoreElements())
                 {
                     stringBuffer.append(",");
                 }
@@ -196,17 +196,17 @@ namespace com.alravia.api
 		[JavaFlags(0)]
 		public override void format(LLOutputStream stream)
 		{
-			LLValue llvalue;
-			LLNameEnumerationEx llnameenumerationex = enumerateNamesEx();
+			LLValue name;
+			LLNameEnumerationEx names = enumerateNamesEx();
             stream.writeString("A<1,");
             stream.writeValue(fUnknown);
-            while (llnameenumerationex.hasMoreElements())
+            while (names.hasMoreElements())
             {
                 stream.writeString(",");
-                llvalue = llnameenumerationex.nextName();
-                stream.writeValue(llvalue);
+                name = names.nextName();
+                stream.writeValue(name);
                 stream.writeString("=");
-                stream.writeValue(fHash.get(llvalue));
+                stream.writeValue(fHash.get(name));
             }
             stream.writeString(">");
 		}
@@ -221,75 +221,75 @@ namespace com.alravia.api
 		[JavaFlags(8)]
 		public static LLAssoc crack(LLInputStream stream)
 		{
-            LLAssoc llassoc = null;
-            LLValue llvalue1 = null;
-            LLValue llvalue2 = null;
-            bool flag = false;
-            bool flag1 = false;
-            int num = 0;
-            while (!flag1 && !flag)
+            LLAssoc assoc = null;
+            LLValue name = null;
+            LLValue value = null;
+            bool err = false;
+            bool done = false;
+            int state = 0;
+            while (!done && !err)
             {
                 try
                 {
-                    char chr1 = (char)stream.read();
-                    if (num == 0)
+                    char ch = (char)stream.read();
+                    if (state == 0)
                     {
-                        if (chr1 == 'A')
+                        if (ch == 'A')
                         {
-                            num = 1;
+                            state = 1;
                         }
                         else
                         {
-                            flag = true;
+                            err = true;
                         }
                     }
                     else
                     {
-                        if (num == 1)
+                        if (state == 1)
                         {
-                            if (chr1 == '<')
+                            if (ch == '<')
                             {
                                 LLInteger.crack(stream);
-                                num = 2;
+                                state = 2;
                             }
                             else
                             {
-                                flag = true;
+                                err = true;
                             }
                         }
                         else
                         {
-                            if (num == 2)
+                            if (state == 2)
                             {
-                                if (chr1 == ',')
+                                if (ch == ',')
                                 {
-                                    llassoc = new LLAssoc(LLValue.crack(stream));
-                                    num = 3;
+                                    assoc = new LLAssoc(LLValue.crack(stream));
+                                    state = 3;
                                 }
                                 else
                                 {
-                                    flag = true;
+                                    err = true;
                                 }
                             }
                             else
                             {
-                                if (num == 3)
+                                if (state == 3)
                                 {
-                                    if (chr1 == ',')
+                                    if (ch == ',')
                                     {
-                                        llvalue1 = LLValue.crack(stream);
-                                        num = 4;
+                                        name = LLValue.crack(stream);
+                                        state = 4;
                                     }
                                     else
                                     {
                                         // In state 3, any character other than ',' or '>' is
                                         // skipped without error; the end of the stream, read as
-                                        // '\uffff', before the '>' is a failed read.
-                                        if (chr1 == '>')
+                                        // '\uffff', before the '>' is a err read.
+                                        if (ch == '>')
                                         {
-                                            flag1 = true;
+                                            done = true;
                                         }
-                                        else if (chr1 == '\uffff')
+                                        else if (ch == '\uffff')
                                         {
                                             throw new EOFException();
                                         }
@@ -297,22 +297,22 @@ namespace com.alravia.api
                                 }
                                 else
                                 {
-                                    if (num == 4)
+                                    if (state == 4)
                                     {
-                                        if (chr1 == '=')
+                                        if (ch == '=')
                                         {
-                                            llvalue2 = LLValue.crack(stream);
-                                            llassoc.add(llvalue1, llvalue2);
-                                            num = 3;
+                                            value = LLValue.crack(stream);
+                                            assoc.add(name, value);
+                                            state = 3;
                                         }
                                         else
                                         {
-                                            flag = true;
+                                            err = true;
                                         }
                                     }
                                     else
                                     {
-                                        flag = true;
+                                        err = true;
                                     }
                                 }
                             }
@@ -321,11 +321,11 @@ namespace com.alravia.api
                 }
                 catch (IOException ioe)
                 {
-                    flag = true;
+                    err = true;
                     throw new LLIOException(ioe.Message);
                 }
             }
-			return llassoc;
+			return assoc;
 		}
 
 		/// <summary>

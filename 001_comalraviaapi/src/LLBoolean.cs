@@ -53,87 +53,86 @@ namespace com.alravia.api
 		}
 
 		/// <summary>
-		/// Parses "true" or "false" one character at a time: chr holds the next expected letter,
-		/// and reaching the final 'e' stops the loop. The result is built from flag2, which is set
-		/// by the first letter alone. So any input that fails after a 't' still returns true, and
+		/// Parses "true" or "false" one character at a time: expected holds the next letter, and
+		/// reaching the final 'e' stops the loop. The result is built from value, which is set by
+		/// the first letter alone. So any input that fails after a 't' still returns true, and
 		/// any other failure returns false.
 		/// </summary>
 		[JavaFlags(8)]
 		public static LLBoolean crack(LLInputStream stream)
 		{
-            IOException ioexception;
-            bool flag = false;
-            bool flag1 = false;
-            int num = 0;
-            bool flag2 = false;
-            char chr = '\0';
-            while (!flag1 && !flag)
+            bool err = false;
+            bool done = false;
+            int state = 0;
+            bool value = false;
+            char expected = '\0';
+            while (!done && !err)
             {
                 try
                 {
-                    char chr1 = (char)stream.read();
-                    if (num == 0)
+                    char ch = (char)stream.read();
+                    if (state == 0)
                     {
-                        if (chr1 == 't')
+                        if (ch == 't')
                         {
-                            chr = 'r';
-                            flag2 = true;
+                            expected = 'r';
+                            value = true;
                         }
                         else
                         {
-                            if (chr1 == 'f')
+                            if (ch == 'f')
                             {
-                                chr = 'a';
-                                flag2 = false;
+                                expected = 'a';
+                                value = false;
                             }
                             else
                             {
                                 // When the first letter is neither 't' nor 'f', the parse stops
                                 // and returns false.
-                                flag = true;
+                                err = true;
                             }
                         }
-                        num = 1;
+                        state = 1;
                     }
                     else
                     {
-                        if (num == 1)
+                        if (state == 1)
                         {
-                            if (chr1 == chr)
+                            if (ch == expected)
                             {
-                                if (chr == 'r')
+                                if (expected == 'r')
                                 {
-                                    chr = 'u';
+                                    expected = 'u';
                                 }
                                 else
                                 {
-                                    if (chr == 'u')
+                                    if (expected == 'u')
                                     {
-                                        chr = 'e';
+                                        expected = 'e';
                                     }
                                     else
                                     {
-                                        if (chr == 'a')
+                                        if (expected == 'a')
                                         {
-                                            chr = 'l';
+                                            expected = 'l';
                                         }
                                         else
                                         {
-                                            if (chr == 'l')
+                                            if (expected == 'l')
                                             {
-                                                chr = 's';
+                                                expected = 's';
                                             }
                                             else
                                             {
-                                                if (chr == 's')
+                                                if (expected == 's')
                                                 {
-                                                    chr = 'e';
+                                                    expected = 'e';
                                                 }
                                                 else
                                                 {
-                                                    if (chr == 'e')
+                                                    if (expected == 'e')
                                                     {
-                                                        flag1 = true;
+                                                        done = true;
                                                     }
                                                 }
                                             }
@@ -143,23 +142,22 @@ namespace com.alravia.api
                             }
                             else
                             {
-                                flag = true;
+                                err = true;
                             }
                         }
                         else
                         {
-                            flag = true;
+                            err = true;
                         }
                     }
                 }
                 catch (IOException ioe)
                 {
-                    ioexception = ioe;
-                    flag = true;
-                    throw new LLIOException(ioexception.Message);
+                    err = true;
+                    throw new LLIOException(ioe.Message);
                 }
             }
-			return new LLBoolean(flag2);
+			return new LLBoolean(value);
 		}
 
 		public override bool equals(LLInstance instance)

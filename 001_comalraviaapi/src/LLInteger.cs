@@ -87,10 +87,10 @@ namespace com.alravia.api {
 			char ch;
 
 			bool end_flag = false;
-			bool result_flag = false;
+			bool error_flag = false;
 			int first = 0;
 
-			while (!end_flag && !result_flag) 
+			while (!end_flag && !error_flag) 
 			{
 				try 
 				{
@@ -119,7 +119,7 @@ namespace com.alravia.api {
 					first=1;
 				} 
 				catch (java.io.IOException e) {
-					result_flag = true;
+					error_flag = true;
 					throw new LLIOException(e.Message);
 				}
 			}

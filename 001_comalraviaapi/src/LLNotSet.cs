@@ -49,23 +49,23 @@ namespace com.alravia.api {
 
 
 		/// <summary>
-		/// Reads one character. An 'N' ends the loop through error_flag, and any other character is
+		/// Reads one character. An 'N' ends the loop through found, and any other character is
 		/// consumed without being pushed back. Either way an LLNotSet is returned.
 		/// </summary>
 		public static LLNotSet crack(LLInputStream stream)
 		{
 			char ch;
 			bool end_flag = false;
-			bool error_flag = false;
+			bool found = false;
 
-			while (!end_flag && !error_flag)
+			while (!end_flag && !found)
 			{
 				try 
 				{
 					ch = (char) stream.read();
 					if (ch == 'N')
 					{
-					    error_flag = true;
+					    found = true;
 					}
 					else
 					{

@@ -95,9 +95,9 @@ namespace com.alravia.api
 		{
 			System.Text.StringBuilder sbx = new System.Text.StringBuilder();
 			System.Text.StringBuilder sby = new System.Text.StringBuilder();
-			System.Text.StringBuilder s = new System.Text.StringBuilder();
-			System.Text.StringBuilder s1 = new System.Text.StringBuilder();
-			System.Text.StringBuilder s2 = new System.Text.StringBuilder();
+			System.Text.StringBuilder separator = new System.Text.StringBuilder();
+			System.Text.StringBuilder opening = new System.Text.StringBuilder();
+			System.Text.StringBuilder closing = new System.Text.StringBuilder();
 			
 			int x = 0;
 			int y = 0;
@@ -115,13 +115,13 @@ namespace com.alravia.api
 					// Brackets are collected but never checked, so a missing or extra bracket does
 					// not stop the parse.
 					if (c == '(') {
-						s1.Append(c);
+						opening.Append(c);
 					}
 					else if (c == ')') {
-						s2.Append(c);
+						closing.Append(c);
 					}
 					else if (c == ',' && !comma) {
-						s.Append(c);
+						separator.Append(c);
 						comma = true;
 					}
 					else if (!comma && 

@@ -116,7 +116,7 @@ namespace com.alravia.api
             bool err = false;
 			bool done = false;
 			int state = 0;
-			LLString test = null;
+			LLString result = null;
             java.io.ByteArrayOutputStream bytebuf = new java.io.ByteArrayOutputStream();
             
 			while (!done && !err)
@@ -193,20 +193,20 @@ namespace com.alravia.api
             {
                 try
                 {
-                    test = new LLString(bytebuf.toString("UTF8"));
+                    result = new LLString(bytebuf.toString("UTF8"));
                 }
                 catch (java.io.UnsupportedEncodingException e)
                 {
-					// If decoding fails, test stays null and null is returned.
+					// If decoding fails, result stays null and null is returned.
 					e.printStackTrace();
                 }
             }
             else 
             {
-                test = new LLString(bytebuf.ToString());
+                result = new LLString(bytebuf.ToString());
             }
 			
-			return test;
+			return result;
 		}
 		
 		/// <summary>

@@ -30,8 +30,6 @@ namespace com.alravia.api
 		/// </summary>
 		public static LLUndefined crack(LLInputStream stream)
 		{
-			LLUndefined temp = new LLUndefined();
-
 			char c;
 			bool Complete = false;
 			bool Found = false;
@@ -54,7 +52,7 @@ namespace com.alravia.api
 					throw new LLIOException(ex.Message);
 				}
 			}
-			return temp;
+			return new LLUndefined();
 		}
 
 		/// <summary>
