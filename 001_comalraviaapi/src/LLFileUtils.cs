@@ -14,7 +14,6 @@ namespace com.alravia.api
 
 		public LLFileUtils(LLConnect theConnection)
 		{
-			this.fConnection = null;
 			this.fConnection = theConnection;
 		}
 
@@ -106,7 +105,7 @@ namespace com.alravia.api
 				{
 					java.io.ByteArrayOutputStream baos = new java.io.ByteArrayOutputStream();
 					sbyte[] buffer;
-					string value_Renamed = "";
+					string filename = "";
 					
 					buffer = com.ms.vjsharp.lang.StringImpl.getBytes(argValue);
 					try
@@ -120,15 +119,15 @@ namespace com.alravia.api
 					
 					try
 					{
-						value_Renamed = com.ms.vjsharp.lang.StringImpl.createString(baos.toString("UTF8"));
+						filename = com.ms.vjsharp.lang.StringImpl.createString(baos.toString("UTF8"));
 					}
 					catch (java.io.UnsupportedEncodingException e)
 					{
 						e.printStackTrace();
 					}
 					// On a decode failure an empty string is stored here.
-					this.fConnection.fOutFile = value_Renamed;
-					this.fConnection.fInArgs.add("FilePath", new LLValue(value_Renamed));
+					this.fConnection.fOutFile = filename;
+					this.fConnection.fInArgs.add("FilePath", new LLValue(filename));
 				}
 				else
 				{

@@ -9,17 +9,17 @@ namespace com.alravia.api {
 		private java.io.PushbackInputStream fStream;
 		private String fEncoding;
 
-		public LLInputStream(java.io.PushbackInputStream @out)
-			: base((java.io.InputStream) @out)
+		public LLInputStream(java.io.PushbackInputStream stream)
+			: base(stream)
 		{
-			this.fStream = @out;
+			this.fStream = stream;
 			this.fEncoding = "";
 		}
 
-		public LLInputStream(java.io.PushbackInputStream @out, String encoding)
-			: base((java.io.InputStream) @out)
+		public LLInputStream(java.io.PushbackInputStream stream, String encoding)
+			: base(stream)
 		{
-			this.fStream = @out;
+			this.fStream = stream;
 			this.fEncoding = encoding;
 		}
 
@@ -29,7 +29,7 @@ namespace com.alravia.api {
 		/// </summary>
 		public virtual String readString()
 		{
-			String semiRes0 = null;
+			String result = null;
 			
 			try
 			{
@@ -55,14 +55,14 @@ namespace com.alravia.api {
 				  bytes.write(chunk, 0, count);
 				  remaining -= count;
 			  }
-			  semiRes0 = com.ms.vjsharp.lang.StringImpl.createString(bytes.toByteArray());
+			  result = com.ms.vjsharp.lang.StringImpl.createString(bytes.toByteArray());
 			}
 			catch (java.io.IOException e)
 			{
 				throw new LLIOException(e.Message);
 			}
 			
-			return semiRes0;
+			return result;
 		}
 
 		/// <summary>
@@ -70,16 +70,16 @@ namespace com.alravia.api {
 		/// </summary>
 		public virtual LLValue readValue()
 		{
-			LLValue semiRes1;
+			LLValue value;
 			if (com.alravia.api.LLConfig.binaryMode)
 			{
-				semiRes1 = com.alravia.api.LLValue.read(this);
+				value = com.alravia.api.LLValue.read(this);
 			}
 			else
 			{
-				semiRes1 = com.alravia.api.LLValue.crack(this);
+				value = com.alravia.api.LLValue.crack(this);
 			}
-			return semiRes1;
+			return value;
 		}
 
 		/// <summary>

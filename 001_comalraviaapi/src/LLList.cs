@@ -114,7 +114,7 @@ namespace com.alravia.api {
 			
 			while (xe.hasMoreElements() && ye.hasMoreElements()) 
 			{
-				if (!((LLValue) xe.nextElement()).Equals(ye.nextElement() )) {
+				if (!xe.nextElement().Equals(ye.nextElement())) {
 					eq = false;
 					break;
 				}

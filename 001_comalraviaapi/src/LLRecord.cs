@@ -150,7 +150,7 @@ namespace com.alravia.api
 				e2 = ((com.alravia.api.LLRecord)instance).fValues.elements();
 				while (e1.hasMoreElements() && e2.hasMoreElements())
 				{
-					if (!((LLValue) e1.nextElement()).Equals((LLValue) e2.nextElement()))
+					if (!e1.nextElement().Equals(e2.nextElement()))
 					{
 						match = false;
 						break;
@@ -200,7 +200,7 @@ namespace com.alravia.api
 				// like any string.
 				buf.Append(new LLValue(((LLName) names.nextElement()).ToString()));
 				buf.Append("=");
-				buf.Append((LLValue) values.nextElement());
+				buf.Append(values.nextElement());
 				// No comma after the last pair, for example R<'a'=1,'b'=2>.
 				if (names.hasMoreElements() && values.hasMoreElements())
 				{

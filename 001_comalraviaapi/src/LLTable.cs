@@ -259,7 +259,7 @@ namespace com.alravia.api
 					n2 = ((java.util.Vector) e2.nextElement()).elements();
 					while (n1.hasMoreElements() && n2.hasMoreElements())
 					{
-						if (!((LLValue) n1.nextElement()).Equals((LLValue) n2.nextElement()))
+						if (!n1.nextElement().Equals(n2.nextElement()))
 						{
 							match = false;
 							// This break leaves only the inner loop; the outer loop goes on but
@@ -336,11 +336,11 @@ namespace com.alravia.api
 			while (rows.hasMoreElements())
 			{
 				buf.Append("<");
-				names = ((java.util.Vector) rows.nextElement()).elements();
-				while (names.hasMoreElements())
+				java.util.Enumeration cells = ((java.util.Vector) rows.nextElement()).elements();
+				while (cells.hasMoreElements())
 				{
-					buf.Append((LLValue) names.nextElement());
-					if (names.hasMoreElements())
+					buf.Append(cells.nextElement());
+					if (cells.hasMoreElements())
 					{
 						buf.Append(",");
 					}
@@ -372,11 +372,11 @@ namespace com.alravia.api
 			while (rows.hasMoreElements())
 			{
 				stream.writeString("<");
-				names = ((java.util.Vector) rows.nextElement()).elements();
-				while (names.hasMoreElements())
+				java.util.Enumeration cells = ((java.util.Vector) rows.nextElement()).elements();
+				while (cells.hasMoreElements())
 				{
-					stream.writeValue((LLValue) names.nextElement());
-					if (names.hasMoreElements())
+					stream.writeValue((LLValue) cells.nextElement());
+					if (cells.hasMoreElements())
 					{
 						stream.writeString(",");
 					}

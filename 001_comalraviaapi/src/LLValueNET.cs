@@ -17,8 +17,7 @@ namespace com.alravia.api
 			// Calendar months are zero-based: DateTime March (3) becomes 2. Milliseconds are not
 			// cleared, so the value keeps those of the current time.
 			calendar.set(val.Year, val.Month-1, val.Day, val.Hour, val.Minute, val.Second);
-			java.util.Date toDate = calendar.getTime();
-			this.fInstance = new LLDate(toDate);
+			this.fInstance = new LLDate(calendar.getTime());
 		}
 
 		public static LLValue valueOf(System.DateTime val)
@@ -31,8 +30,7 @@ namespace com.alravia.api
 			java.util.Date gmtTime = fInstance.toDate();
 			// Date counts years from 1900 and months from 0: getYear 124, getMonth 0 give 2024-01.
 			// Sub-second parts are dropped.
-			System.DateTime tmpDate = new System.DateTime(gmtTime.getYear() + 1900, gmtTime.getMonth() + 1, gmtTime.getDate(), gmtTime.getHours(), gmtTime.getMinutes(), gmtTime.getSeconds());
-			return tmpDate;
+			return new System.DateTime(gmtTime.getYear() + 1900, gmtTime.getMonth() + 1, gmtTime.getDate(), gmtTime.getHours(), gmtTime.getMinutes(), gmtTime.getSeconds());
 		}
 
 		public virtual int add(System.DateTime val)
@@ -87,8 +85,7 @@ namespace com.alravia.api
 		{
 			java.util.Calendar calendar = java.util.Calendar.getInstance();
 			calendar.set(val.Year, val.Month-1, val.Day, val.Hour, val.Minute, val.Second);
-			java.util.Date toDate = calendar.getTime();
-			this.fInstance = new LLDate(toDate);
+			this.fInstance = new LLDate(calendar.getTime());
 			return this;
 		}
 

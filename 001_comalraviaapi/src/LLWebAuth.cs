@@ -143,7 +143,7 @@ namespace com.alravia.api
 			while (!addedAuth && acceptableWA.hasMoreElements())
 			{
 				// The tokens are in order
-				methodWA = ((System.Object) acceptableWA.nextElement()).ToString();
+				methodWA = acceptableWA.nextElement().ToString();
 				if (dataIndex < acceptableData.Length)
 				{
 					dataHTTPWA = acceptableData[dataIndex++];
@@ -252,7 +252,7 @@ namespace com.alravia.api
 				while (!supportLAPI && acceptableWA.hasMoreElements())
 				{
 					// The tokens are in order
-					methodWA = ((System.Object) acceptableWA.nextElement()).ToString();
+					methodWA = acceptableWA.nextElement().ToString();
 					// Now iterate through all web authorization methods supported by LAPI
 					// and try to find a match for the acceptableWA
 					for (int i = 0; i < fNumberOfAuthTypes; i++)
