@@ -950,10 +950,9 @@ namespace com.alravia.api
                           // Note we get the data or values based on the type setting.
                           if (clientStatus == 0)
                           {
-                             // attrValuesType is compared with FUNCT_GETVALUES. That constant is
-                             // 0, the same as ATTR_DATAVALUES, so data values are read from
-                             // catVersion itself and default values from the Definition node.
-                             if (attrValuesType == FUNCT_GETVALUES) // Datavalues
+                             // Data values are read from catVersion itself and default values
+                             // from the Definition node.
+                             if (attrValuesType == ATTR_DATAVALUES) // Datavalues
                                 getParentValues(catVersion, setAssoc, attr, attrList, attrValuesType);
                              else
                                 getParentValues(getAssoc, setAssoc, attr, attrList, attrValuesType);
@@ -1115,7 +1114,7 @@ namespace com.alravia.api
                        setAssoc.setValue(fieldValues,attr);
 
                        // Insert setAssoc into the value element of the version specified.
-                       if (attrValuesType == FUNCT_GETVALUES) // Data values
+                       if (attrValuesType == ATTR_DATAVALUES) // Data values
                           catVersion.setValue("Data",setAssoc);
                        else
                        {

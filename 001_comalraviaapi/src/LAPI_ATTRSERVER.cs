@@ -298,8 +298,7 @@ namespace com.alravia.api
      }
 
      /// <summary>
-     /// These two values are passed as attrValuesType. ATTR_DATAVALUES is 0, the same number
-     /// getOrSetValues tests through FUNCT_GETVALUES.
+     /// These two values are passed as attrValuesType.
      /// </summary>
      public const int ATTR_DATAVALUES = 0;
      public const int ATTR_DEFAULTVALUES = 1;
