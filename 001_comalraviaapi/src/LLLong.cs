@@ -117,7 +117,7 @@ namespace com.alravia.api {
 		override public int toInteger()
 		{
 			int n = (int) this.fLong;
-			if (this.fLong > 2147483647L || this.fLong < -2147483648L) {
+			if (this.fLong > int.MaxValue || this.fLong < int.MinValue) {
 				throw new com.alravia.api.LLOutOfRangeException();
 			}
 			return n;

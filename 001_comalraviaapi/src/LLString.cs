@@ -75,8 +75,7 @@ namespace com.alravia.api
 		public override void format(LLOutputStream stream)
 		{
 			System.Text.StringBuilder result = new System.Text.StringBuilder();
-			int n = fString.Length;
-			char[] chars = n < 0 ? null : new char[n];
+			char[] chars = new char[fString.Length];
 			fString.CopyTo(0, chars, 0, fString.Length);
 			
 			for (int i = 0; i < fString.Length; i++)
